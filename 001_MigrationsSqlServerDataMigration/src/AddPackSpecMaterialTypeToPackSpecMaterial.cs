@@ -1,0 +1,14 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250612104256_AddPackSpecMaterialTypeToPackSpecMaterial")]
+    public partial class AddPackSpecMaterialTypeToPackSpecMaterial : Migration
+    {
+    }
+}

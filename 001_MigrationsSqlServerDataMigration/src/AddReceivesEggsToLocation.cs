@@ -1,0 +1,11 @@
+namespace Migrations.SqlServer.Data.Migrations
+{
+    using Microsoft.EntityFrameworkCore.Migrations;
+
+    ///<inheritdoc />
+    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
+    [Microsoft.EntityFrameworkCore.Migrations.Migration("20250421140902_AddReceivesEggsToLocation")]
+    public partial class AddReceivesEggsToLocation : Microsoft.EntityFrameworkCore.Migrations.Migration
+    {
+    }
+}

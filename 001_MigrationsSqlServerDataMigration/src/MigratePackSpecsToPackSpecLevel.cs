@@ -1,0 +1,13 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [global::Microsoft.EntityFrameworkCore.Migrations.Migration("20250603141721_MigratePackSpecsToPackSpecLevel")]
+    public partial class MigratePackSpecsToPackSpecLevel : global::Microsoft.EntityFrameworkCore.Migrations.Migration
+    {
+    }
+}

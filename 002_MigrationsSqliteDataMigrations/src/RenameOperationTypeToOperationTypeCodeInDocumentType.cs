@@ -1,0 +1,14 @@
+#pragma warning disable CA1861
+#pragma warning restore CA1861
+#nullable disable
+
+using Microsoft.EntityFrameworkCore;
+
+namespace Migrations.Sqlite.Data.Migrations;
+
+/// <inheritdoc />
+[Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
+[Microsoft.EntityFrameworkCore.Migrations.Migration("20250616171436_RenameOperationTypeToOperationTypeCodeInDocumentType")]
+public partial class RenameOperationTypeToOperationTypeCodeInDocumentType : Microsoft.EntityFrameworkCore.Migrations.Migration
+{
+}

@@ -1,0 +1,12 @@
+namespace Shared.DB.Services;
+
+/// <summary>
+/// Adds nothing beyond the base entity service for egg grades.
+/// </summary>
+public class DBEggGradeService : DBBaseEntityService<EggGrade>, IEggGradeService
+{
+
+	public DBEggGradeService(AppDbContext dbContext, IEggGradeRepository productTypeRepository, IEntityEventStore entityEventStore) : base(dbContext, productTypeRepository, entityEventStore)
+	{
+	}
+}
