@@ -1,0 +1,5 @@
+namespace Shared.Common.Entities;
+
+public class LotType : BaseEntity
+{
+}

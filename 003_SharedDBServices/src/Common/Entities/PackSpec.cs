@@ -1,0 +1,6 @@
+namespace Shared.Common.Entities;
+
+public class PackSpec : BaseEntity
+{
+	public List<PackSpecLevel> PackSpecLevels { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Shared.Common.Entities;
+
+public class TerminalPrinter : BaseEntity
+{
+	public Guid? TerminalId { get; set; }
+	public string Name { get; set; }
+}

@@ -1,0 +1,8 @@
+using Shared.Common.Entities;
+using Shared.Common.Filters;
+
+namespace Shared.DB.Interfaces;
+
+public interface ILotRepository : IBaseRepository<Lot, LotFilter>
+{
+}

@@ -1,0 +1,7 @@
+using Shared.Common.Entities;
+
+namespace Shared.Interfaces;
+
+public interface ILocationTypeService : IBaseEntityService<LocationType>
+{
+}
