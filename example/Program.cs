@@ -61,3 +61,30 @@ catch (Exception e)
 	Console.WriteLine($"  refused: {e.Message}");
 }
 Console.WriteLine($"  lots stored: {(await lots.GetAllAsync()).Count}");
+
+Console.WriteLine("Packaging materials for 30 dozen, with the stock at the plant:");
+var uoms = new DBUOMService(db, new DBUOMRepository(db), events);
+var packaging = new DBPackagingMaterialService(db, new DBInventoryRepository(db), uoms);
+var each = await uoms.AddAsync(new UOM { Factor = 1, IsSystemBaseUnit = true });
+var dozen = await uoms.AddAsync(new UOM { Factor = 12, BaseUom = each });
+Product carton = new(), separator = new(), pallet = new();
+var names = new Dictionary<Product, string> { [carton] = "carton of 6", [separator] = "separator", [pallet] = "pallet" };
+db.AddRange(carton, separator, pallet);
+db.Add(new StockMovement { ProductId = carton.Id, LocationId = plant.Id, Quantity = 75, Timestamp = DateTime.UtcNow });
+db.SaveChanges();
+var packSpecProduct = new PackSpecProduct
+{
+	TotalQuantityUOM = dozen,
+	PackSpec = new PackSpec
+	{
+		PackSpecLevels =
+		[
+			new PackSpecLevel { LevelNumber = 1, PackSpecMaterials = [new PackSpecMaterial { Product = carton, Quantity = 6, UOM = each }] },
+			new PackSpecLevel { LevelNumber = 2, PackSpecMaterials = [new PackSpecMaterial { Product = pallet, Quantity = 1, UOM = each, QuantityPerLayer = 20, SeparatorProductId = separator.Id, SeparatorProduct = separator }] },
+		]
+	}
+};
+foreach (var material in await packaging.GetPackagingMaterialStockAsync(packSpecProduct, 30, plant.Id.Value))
+{
+	Console.WriteLine($"  {names[material.Product]}: {material.RequiredQuantity} needed, {material.AvailableQuantity} in stock");
+}
