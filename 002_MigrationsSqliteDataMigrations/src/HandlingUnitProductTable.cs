@@ -26,5 +26,10 @@ namespace Migrations.Sqlite.Data.Migrations
                 })
                 .PrimaryKey("PK_HandlingUnitProducts", x => x.Id);
         }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(name: "HandlingUnitProducts");
+        }
     }
 }

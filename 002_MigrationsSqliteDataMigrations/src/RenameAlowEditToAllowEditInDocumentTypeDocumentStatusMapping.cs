@@ -11,5 +11,22 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250401101227_RenameAlowEditToAllowEditInDocumentTypeDocumentStatusMapping")]
     public partial class RenameAlowEditToAllowEditInDocumentTypeDocumentStatusMapping : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "AlowEdit",
+                table: "DocumentTypeDocumentStatusMappings",
+                newName: "AllowEdit");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "AllowEdit",
+                table: "DocumentTypeDocumentStatusMappings",
+                newName: "AlowEdit");
+        }
     }
 }

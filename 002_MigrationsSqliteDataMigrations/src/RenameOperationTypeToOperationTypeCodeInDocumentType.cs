@@ -11,4 +11,21 @@ namespace Migrations.Sqlite.Data.Migrations;
 [Microsoft.EntityFrameworkCore.Migrations.Migration("20250616171436_RenameOperationTypeToOperationTypeCodeInDocumentType")]
 public partial class RenameOperationTypeToOperationTypeCodeInDocumentType : Microsoft.EntityFrameworkCore.Migrations.Migration
 {
+    /// <inheritdoc />
+    protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.RenameColumn(
+            name: "OperationType",
+            table: "DocumentTypes",
+            newName: "OperationTypeCode");
+    }
+
+    /// <inheritdoc />
+    protected override void Down(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.RenameColumn(
+            name: "OperationTypeCode",
+            table: "DocumentTypes",
+            newName: "OperationType");
+    }
 }
