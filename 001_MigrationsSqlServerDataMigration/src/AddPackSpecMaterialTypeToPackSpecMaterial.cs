@@ -10,5 +10,22 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250612104256_AddPackSpecMaterialTypeToPackSpecMaterial")]
     public partial class AddPackSpecMaterialTypeToPackSpecMaterial : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(
+                name: "PackSpecMaterialType",
+                table: "PackSpecMaterials",
+                type: "nvarchar(max)",
+                nullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "PackSpecMaterialType",
+                table: "PackSpecMaterials");
+        }
     }
 }

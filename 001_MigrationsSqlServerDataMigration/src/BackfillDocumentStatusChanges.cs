@@ -10,4 +10,8 @@ namespace Migrations.SqlServer.Data.Migrations;
 [Migration("20250801110920_BackfillDocumentStatusChanges")]
 public partial class BackfillDocumentStatusChanges : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+    }
 }

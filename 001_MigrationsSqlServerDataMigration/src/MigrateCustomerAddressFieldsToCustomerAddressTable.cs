@@ -34,6 +34,7 @@ namespace Migrations.SqlServer.Data.Migrations
         private static void RemoveMigratedAddresses(MigrationBuilder migrationBuilder)
         {
             var queryFactory = migrationBuilder.QueryFactory();
+            queryFactory.Query("CustomerAddresses").Delete();
         }
     }
 }

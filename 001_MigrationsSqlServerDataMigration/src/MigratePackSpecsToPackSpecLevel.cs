@@ -9,5 +9,9 @@ namespace Migrations.SqlServer.Data.Migrations
     [global::Microsoft.EntityFrameworkCore.Migrations.Migration("20250603141721_MigratePackSpecsToPackSpecLevel")]
     public partial class MigratePackSpecsToPackSpecLevel : global::Microsoft.EntityFrameworkCore.Migrations.Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+        }
     }
 }
