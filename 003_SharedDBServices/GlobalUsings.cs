@@ -1,4 +1,4 @@
-// Namespaces the given service files use without importing them.
+// Namespaces the service files use without importing them.
 global using Microsoft.EntityFrameworkCore.Storage;
 global using Shared.Common.Entities;
 global using Shared.Common.Filters;

@@ -15,15 +15,15 @@ namespace Migrations.SqlServer.Data;
 /// </summary>
 public class SqlServerDesignTimeDbContextFactory : IDesignTimeDbContextFactory<AppDbContext>
 {
-	public AppDbContext CreateDbContext(string[] args)
-	{
-		var connectionString = args.FirstOrDefault()
-			?? Environment.GetEnvironmentVariable("SQLSERVER_CONNECTION_STRING")
-			?? "Server=localhost;Database=EggPacking;Trusted_Connection=True;TrustServerCertificate=True";
-		DB.Use(new SqlConnection(connectionString), new SqlServerCompiler());
-		var options = new DbContextOptionsBuilder<AppDbContext>()
-			.UseSqlServer(connectionString, sqlServer => sqlServer.MigrationsAssembly(typeof(SqlServerDesignTimeDbContextFactory).Assembly.GetName().Name))
-			.Options;
-		return new AppDbContext(options);
-	}
+    public AppDbContext CreateDbContext(string[] args)
+    {
+        var connectionString = args.FirstOrDefault()
+            ?? Environment.GetEnvironmentVariable("SQLSERVER_CONNECTION_STRING")
+            ?? "Server=localhost;Database=EggPacking;Trusted_Connection=True;TrustServerCertificate=True";
+        DB.Use(new SqlConnection(connectionString), new SqlServerCompiler());
+        var options = new DbContextOptionsBuilder<AppDbContext>()
+            .UseSqlServer(connectionString, sqlServer => sqlServer.MigrationsAssembly(typeof(SqlServerDesignTimeDbContextFactory).Assembly.GetName().Name))
+            .Options;
+        return new AppDbContext(options);
+    }
 }

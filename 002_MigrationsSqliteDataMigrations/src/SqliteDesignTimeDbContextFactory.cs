@@ -11,12 +11,12 @@ namespace Migrations.Sqlite.Data;
 /// </summary>
 public class SqliteDesignTimeDbContextFactory : IDesignTimeDbContextFactory<AppDbContext>
 {
-	public AppDbContext CreateDbContext(string[] args)
-	{
-		var connectionString = args.FirstOrDefault() ?? "Data Source=app.db";
-		var options = new DbContextOptionsBuilder<AppDbContext>()
-			.UseSqlite(connectionString, sqlite => sqlite.MigrationsAssembly(typeof(SqliteDesignTimeDbContextFactory).Assembly.GetName().Name))
-			.Options;
-		return new AppDbContext(options);
-	}
+    public AppDbContext CreateDbContext(string[] args)
+    {
+        var connectionString = args.FirstOrDefault() ?? "Data Source=app.db";
+        var options = new DbContextOptionsBuilder<AppDbContext>()
+            .UseSqlite(connectionString, sqlite => sqlite.MigrationsAssembly(typeof(SqliteDesignTimeDbContextFactory).Assembly.GetName().Name))
+            .Options;
+        return new AppDbContext(options);
+    }
 }

@@ -46,7 +46,8 @@ public class SqlServerMigrationTests
 	public void BackfillCodeInDriverNumbersOnlyDriversWithoutACode()
 	{
 		using var connection = StandIn("Drivers");
-		connection.Execute("INSERT INTO Drivers (Id, Code) VALUES (1, NULL), (42, NULL), (7, 'X'), (8, '')");
+		connection.Execute("INSERT INTO Drivers (Id, Code) VALUES (@Id, @Code)",
+			new[] { new { Id = 1, Code = (string)null }, new { Id = 42, Code = (string)null }, new { Id = 7, Code = "X" }, new { Id = 8, Code = "" } });
 
 		_ = new BackfillCodeInDriver().UpOperations;
 
@@ -57,7 +58,7 @@ public class SqlServerMigrationTests
 	public void RevertingTheAddressMigrationEmptiesTheCustomerAddressTable()
 	{
 		using var connection = StandIn("CustomerAddresses");
-		connection.Execute("INSERT INTO CustomerAddresses (Id, Code) VALUES (1, 'A'), (2, 'B')");
+		connection.Execute("INSERT INTO CustomerAddresses (Id, Code) VALUES (@Id, @Code)", new[] { new { Id = 1, Code = "A" }, new { Id = 2, Code = "B" } });
 
 		_ = new MigrateCustomerAddressFieldsToCustomerAddressTable().DownOperations;
 

@@ -9,8 +9,6 @@ public class StockMovement : BaseEntity
 	public Product Product { get; set; }
 	public Guid? LocationId { get; set; }
 	public Location Location { get; set; }
-	public Guid? HandlingUnitId { get; set; }
-	public HandlingUnit HandlingUnit { get; set; }
 	public Guid? PackSpecId { get; set; }
 	public PackSpec PackSpec { get; set; }
 	public decimal Quantity { get; set; }

@@ -79,19 +79,19 @@ public class DBInventoryRepository : IInventoryRepository
 
 	public async Task<Dictionary<Guid, decimal>> GetCurrentStockForProductsAsync(List<Guid> productIds, InventoryFilter filter = null)
 	{
-		var movements = await ProductMovements(productIds, filter);
+		var movements = await ProductMovementsAsync(productIds, filter);
 		return productIds.Distinct().ToDictionary(id => id, id => movements.Where(m => m.ProductId == id).Sum(m => m.Quantity));
 	}
 
 	public async Task<List<ProductQuantity>> GetCurrentStockForProductsAndPackagingsAsync(List<Guid> productIds, InventoryFilter filter = null)
 	{
-		return (await ProductMovements(productIds, filter))
+		return (await ProductMovementsAsync(productIds, filter))
 			.GroupBy(m => (m.ProductId, m.PackSpecId))
 			.Select(g => new ProductQuantity { ProductId = g.Key.ProductId, PackSpecId = g.Key.PackSpecId, Quantity = g.Sum(m => m.Quantity) })
 			.ToList();
 	}
 
-	private async Task<List<StockMovement>> ProductMovements(List<Guid> productIds, InventoryFilter filter)
+	private async Task<List<StockMovement>> ProductMovementsAsync(List<Guid> productIds, InventoryFilter filter)
 	{
 		var ids = productIds.Cast<Guid?>().ToList();
 		return await Movements(filter).Where(m => ids.Contains(m.ProductId)).ToListAsync();
