@@ -70,7 +70,9 @@ public class DBLocationService : DBBaseEntityService<Location, LocationFilter>, 
                 throw new ArgumentNullException(nameof(location.ParentId));
         }
 
-        using IDbContextTransaction transaction = await _dbContext.Database.BeginTransactionAsync();
+        using IDbContextTransaction transaction = _dbContext.Database.CurrentTransaction == null
+            ? await _dbContext.Database.BeginTransactionAsync()
+            : null;
         try
         {
             if (!location.Id.HasValue)
@@ -82,12 +84,12 @@ public class DBLocationService : DBBaseEntityService<Location, LocationFilter>, 
                 location = await _locationRepository.UpdateAsync(location);
             }
 
-            await transaction.CommitAsync();
+            if (transaction != null) await transaction.CommitAsync();
             return location;
         }
         catch
         {
-            await transaction.RollbackAsync();
+            if (transaction != null) await transaction.RollbackAsync();
             throw;
         }
     }

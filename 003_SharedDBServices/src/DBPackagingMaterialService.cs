@@ -61,7 +61,9 @@ public class DBPackagingMaterialService : IPackagingMaterialService
             else
             {
                 // Needed second level (box) per quantity previous level
-                needed = previousLayerQuantity * mat.Quantity;
+                // The material's quantity is how many inner units one holds; a part-filled one
+                // still counts.
+                needed = Math.Ceiling(previousLayerQuantity / mat.Quantity);
             }
 
             var newPackagingMaterial = new PackagingMaterialStockModel

@@ -64,9 +64,9 @@ public class InventoryTests : IDisposable
 	}
 
 	/// <summary>
-	/// Eggs six to a carton, a label on each carton with a separator every 20 cartons, one pallet.
+	/// Eggs six to a carton, ten cartons to a box with a separator every 20 cartons, one pallet.
 	/// </summary>
-	private PackSpecProduct ThreeLevelPackSpec(Product carton, Product label, Product separator, Product pallet)
+	private PackSpecProduct ThreeLevelPackSpec(Product carton, Product box, Product separator, Product pallet)
 	{
 		var each = new UOM { Factor = 1 };
 		PackSpecLevel Level(int number, PackSpecMaterial material) => new() { LevelNumber = number, PackSpecMaterials = [material] };
@@ -79,7 +79,7 @@ public class InventoryTests : IDisposable
 				[
 					Level(3, new PackSpecMaterial { Product = pallet, Quantity = 1, UOM = each }),
 					Level(1, new PackSpecMaterial { Product = carton, Quantity = 6, UOM = each }),
-					Level(2, new PackSpecMaterial { Product = label, Quantity = 1, UOM = each, QuantityPerLayer = 20, SeparatorProductId = separator.Id, SeparatorProduct = separator }),
+					Level(2, new PackSpecMaterial { Product = box, Quantity = 10, UOM = each, QuantityPerLayer = 20, SeparatorProductId = separator.Id, SeparatorProduct = separator }),
 				]
 			}
 		};
@@ -91,14 +91,14 @@ public class InventoryTests : IDisposable
 	[Fact]
 	public async Task PackagingMaterialsAreCountedLevelByLevel()
 	{
-		Product carton = new(), label = new(), separator = new(), pallet = new();
+		Product carton = new(), box = new(), separator = new(), pallet = new();
 		var baseUnit = new UOM { Factor = 1, IsSystemBaseUnit = true };
-		_db.Seed(carton, label, separator, pallet, baseUnit);
+		_db.Seed(carton, box, separator, pallet, baseUnit);
 
-		var materials = await PackagingService().GetPackagingMaterialsAsync(ThreeLevelPackSpec(carton, label, separator, pallet), 30);
+		var materials = await PackagingService().GetPackagingMaterialsAsync(ThreeLevelPackSpec(carton, box, separator, pallet), 30);
 
-		Assert.Equal(new[] { carton, separator, label, pallet }, materials.Select(m => m.Product));
-		Assert.Equal(new decimal[] { 60, 2, 60, 1 }, materials.Select(m => m.RequiredQuantity));
+		Assert.Equal(new[] { carton, separator, box, pallet }, materials.Select(m => m.Product));
+		Assert.Equal(new decimal[] { 60, 2, 6, 1 }, materials.Select(m => m.RequiredQuantity));
 		Assert.All(materials, m => Assert.Equal(baseUnit.Id, m.UOM.Id));
 		Assert.Empty(await PackagingService().GetPackagingMaterialsAsync(new PackSpecProduct(), 30));
 	}
@@ -106,11 +106,11 @@ public class InventoryTests : IDisposable
 	[Fact]
 	public async Task PackagingStockIsTakenAtTheGivenLocationOnly()
 	{
-		Product carton = new(), label = new(), separator = new(), pallet = new();
-		_db.Seed(carton, label, separator, pallet, _plant, _store, new UOM { Factor = 1, IsSystemBaseUnit = true });
+		Product carton = new(), box = new(), separator = new(), pallet = new();
+		_db.Seed(carton, box, separator, pallet, _plant, _store, new UOM { Factor = 1, IsSystemBaseUnit = true });
 		SeedMovements((carton, _plant, null, 80, 1), (carton, _plant, null, -5, 2), (carton, _store, null, 1000, 3), (separator, _plant, null, 9, 4));
 
-		var materials = await PackagingService().GetPackagingMaterialStockAsync(ThreeLevelPackSpec(carton, label, separator, pallet), 30, _plant.Id.Value);
+		var materials = await PackagingService().GetPackagingMaterialStockAsync(ThreeLevelPackSpec(carton, box, separator, pallet), 30, _plant.Id.Value);
 
 		Assert.Equal(new decimal[] { 75, 9, 0, 0 }, materials.Select(m => m.AvailableQuantity));
 	}

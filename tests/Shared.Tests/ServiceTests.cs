@@ -113,6 +113,13 @@ public class ServiceTests
 		Assert.Equal("ParentId", (await Assert.ThrowsAsync<ArgumentNullException>(() => service.AddAsync(new Location { TypeId = child.Id, Country = country }))).ParamName);
 		Assert.Equal(2, db.Context.Locations.Count());
 		Assert.Equal(2, db.Raised.Count);
+
+		using (var transaction = await db.Context.Database.BeginTransactionAsync())
+		{
+			await service.AddAsync(new Location { TypeId = child.Id, Parent = plant });
+			await transaction.RollbackAsync();
+		}
+		Assert.Equal(2, db.Context.Locations.Count());
 	}
 
 	[Fact]
