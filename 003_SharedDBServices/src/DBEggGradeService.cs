@@ -6,7 +6,7 @@ namespace Shared.DB.Services;
 public class DBEggGradeService : DBBaseEntityService<EggGrade>, IEggGradeService
 {
 
-	public DBEggGradeService(AppDbContext dbContext, IEggGradeRepository productTypeRepository, IEntityEventStore entityEventStore) : base(dbContext, productTypeRepository, entityEventStore)
+	public DBEggGradeService(AppDbContext dbContext, IEggGradeRepository eggGradeRepository, IEntityEventStore entityEventStore) : base(dbContext, eggGradeRepository, entityEventStore)
 	{
 	}
 }

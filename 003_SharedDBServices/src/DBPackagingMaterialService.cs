@@ -119,12 +119,12 @@ public class DBPackagingMaterialService : IPackagingMaterialService
         {
             // Normally gets stock levels filters to the default plant
             // Should only ever return 1 product, but could have packaging/base product issues
-            var stockPerMaterialTask = await _inventoryRepository.GetStockLevelsAsync(
+            var locationStockLevels = await _inventoryRepository.GetStockLevelsAsync(
                 new InventoryFilter { LocationId = locationId, ProductId = material.Product.Id });
 
             // Keeps only rows for the exact product, because the query can return related
             // packaging rows as well.
-            var stockPerMaterial = stockPerMaterialTask.Where(sl => sl.Product.Id == material.Product.Id);
+            var stockPerMaterial = locationStockLevels.Where(sl => sl.Product.Id == material.Product.Id);
 
             // Adds up availability across every matching row at the location; with no rows it is
             // 0.

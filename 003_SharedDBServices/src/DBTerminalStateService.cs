@@ -12,8 +12,8 @@ namespace Shared.DB.Services;
 /// </summary>
 public class DBTerminalStateService : DBBaseEntityService<TerminalState>, ITerminalStateService
 {
-	public DBTerminalStateService(AppDbContext dbContext, ITerminalStateRepository terminalRepository, IEntityEventStore entityEventStore) 
-		: base(dbContext, terminalRepository, entityEventStore)
+	public DBTerminalStateService(AppDbContext dbContext, ITerminalStateRepository terminalStateRepository, IEntityEventStore entityEventStore) 
+		: base(dbContext, terminalStateRepository, entityEventStore)
 	{
 	}
 }
