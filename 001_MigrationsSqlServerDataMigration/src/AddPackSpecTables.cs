@@ -8,14 +8,6 @@ namespace Migrations.SqlServer.Data.Migrations
     public partial class AddPackSpecTables : Migration
     {
         /// <inheritdoc />
-        /// <summary>
-        /// Initializes a new instance of the AddPackSpecTables class.
-        /// </summary>
-        public AddPackSpecTables()
-        {
-        }
-
-        /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             // The columns AppDbContext maps for PackSpec, PackSpecLevel and PackSpecMaterial.

@@ -1,11 +1,13 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
 namespace Migrations.SqlServer.Data.Migrations
 {
-    using Microsoft.EntityFrameworkCore.Migrations;
-
     ///<inheritdoc />
-    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
-    [Microsoft.EntityFrameworkCore.Migrations.Migration("20250421140902_AddReceivesEggsToLocation")]
-    public partial class AddReceivesEggsToLocation : Microsoft.EntityFrameworkCore.Migrations.Migration
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250421140902_AddReceivesEggsToLocation")]
+    public partial class AddReceivesEggsToLocation : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)

@@ -9,7 +9,6 @@ using SqlKata.Execution;
 using Shared.Data.DbContexts;
 using Microsoft.Data.SqlClient;
 using System.Text.Json;
-#nullable disable
 
 namespace Migrations.SqlServer.Data.Migrations
 {

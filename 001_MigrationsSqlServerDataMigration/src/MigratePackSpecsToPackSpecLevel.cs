@@ -6,8 +6,8 @@ using Shared.Data.DbContexts;
 namespace Migrations.SqlServer.Data.Migrations
 {
     [DbContext(typeof(AppDbContext))]
-    [global::Microsoft.EntityFrameworkCore.Migrations.Migration("20250603141721_MigratePackSpecsToPackSpecLevel")]
-    public partial class MigratePackSpecsToPackSpecLevel : global::Microsoft.EntityFrameworkCore.Migrations.Migration
+    [Migration("20250603141721_MigratePackSpecsToPackSpecLevel")]
+    public partial class MigratePackSpecsToPackSpecLevel : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)

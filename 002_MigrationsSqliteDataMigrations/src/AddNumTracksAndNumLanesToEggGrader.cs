@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
 
 #nullable disable
 
@@ -8,7 +9,7 @@ namespace Migrations.Sqlite.Data.Migrations
     /// <summary>
     /// Adds NumTracks and NumLanes columns to EggGrader table.
     /// </summary>
-    [DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
+    [DbContext(typeof(AppDbContext))]
     [Migration("20250620145230_AddNumTracksAndNumLanesToEggGrader")]
     public partial class AddNumTracksAndNumLanesToEggGrader : Migration
     {

@@ -1,20 +1,14 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
 #nullable disable
 
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    public partial class AddPackingMaterialTransportTerminalScreen : Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class AddPackingMaterialTransportTerminalScreen : Migration
     {
-        /// <summary>
-        /// EF Core creates migrations by reflection, so keep this constructor public and
-        /// parameterless.
-        /// </summary>
-        public AddPackingMaterialTransportTerminalScreen()
-        {
-        }
-
         /// <inheritdoc />
-        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        protected override void Up(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.InsertData(
                 table: "TerminalScreens",
@@ -24,7 +18,7 @@ namespace Migrations.Sqlite.Data.Migrations
         }
 
         /// <inheritdoc />
-        protected override void Down(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        protected override void Down(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.DeleteData(
                 table: "TerminalScreens",

@@ -1,12 +1,14 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
 
 #nullable disable
 
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [global::Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(global::Shared.Data.DbContexts.AppDbContext))]
-    [global::Microsoft.EntityFrameworkCore.Migrations.Migration("20250506105913_AddStockTrackingTypeToProduct")]
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250506105913_AddStockTrackingTypeToProduct")]
     public partial class AddStockTrackingTypeToProduct : Migration
     {
         /// <inheritdoc />

@@ -1,18 +1,19 @@
-#pragma warning disable CA1861
-#pragma warning restore CA1861
 #nullable disable
 
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations;
 
 /// <inheritdoc />
-[Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
-[Microsoft.EntityFrameworkCore.Migrations.Migration("20250616171436_RenameOperationTypeToOperationTypeCodeInDocumentType")]
-public partial class RenameOperationTypeToOperationTypeCodeInDocumentType : Microsoft.EntityFrameworkCore.Migrations.Migration
+[DbContext(typeof(AppDbContext))]
+[Migration("20250616171436_RenameOperationTypeToOperationTypeCodeInDocumentType")]
+public partial class RenameOperationTypeToOperationTypeCodeInDocumentType : Migration
 {
     /// <inheritdoc />
-    protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    protected override void Up(MigrationBuilder migrationBuilder)
     {
         migrationBuilder.RenameColumn(
             name: "OperationType",
@@ -21,7 +22,7 @@ public partial class RenameOperationTypeToOperationTypeCodeInDocumentType : Micr
     }
 
     /// <inheritdoc />
-    protected override void Down(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    protected override void Down(MigrationBuilder migrationBuilder)
     {
         migrationBuilder.RenameColumn(
             name: "OperationTypeCode",
