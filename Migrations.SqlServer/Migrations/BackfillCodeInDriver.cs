@@ -44,7 +44,7 @@ namespace Migrations.SqlServer.Data.Migrations
                 // Filtering on Id limits each write to the current driver's row.
                 send(new XDbQuery(new Query("Drivers")
                     .Where("Id", driver.Id)
-                , INSERT: updateDriver));
+                , UPDATE: updateDriver));
             }
         }
 

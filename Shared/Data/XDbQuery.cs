@@ -11,9 +11,9 @@ public class XDbQuery
 	public Query Query { get; }
 	public IReadOnlyDictionary<string, object> Values { get; }
 
-	public XDbQuery(Query query, IReadOnlyDictionary<string, object> INSERT = null)
+	public XDbQuery(Query query, IReadOnlyDictionary<string, object> UPDATE = null)
 	{
 		Query = query;
-		Values = INSERT;
+		Values = UPDATE;
 	}
 }
